@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Navigation;
 
@@ -19,7 +20,8 @@ namespace Notepad_Browser
             string url = URLTxt.Text;
             if (!url.StartsWith("http://") && !url.StartsWith("https://"))
                 url = "https://" + url;
-            WebView.Navigate(url);
+            if (Uri.TryCreate(url, UriKind.Absolute, out Uri address))
+                WebView.Navigate(address);
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)

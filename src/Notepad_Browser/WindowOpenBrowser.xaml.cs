@@ -90,7 +90,14 @@ namespace Notepad_Browser
                 if (WebView22 != null && WebView22.CoreWebView2 != null)
                 {
                     string address = URLTxt.Text.Contains("://") ? URLTxt.Text : "https://" + URLTxt.Text;
-                    WebView22.CoreWebView2.Navigate(address);
+                    try
+                    {
+                        WebView22.CoreWebView2.Navigate(address);
+                    }
+                    catch (ArgumentException)
+                    {
+                        //not a valid address: stay on the current page
+                    }
                 }
                 AddtoList = true;
             }
@@ -116,7 +123,14 @@ namespace Notepad_Browser
                     if (WebView22 != null && WebView22.CoreWebView2 != null)
                     {
                         string address = URLTxt.Text.Contains("://") ? URLTxt.Text : "https://" + URLTxt.Text;
-                        WebView22.CoreWebView2.Navigate(address);
+                        try
+                        {
+                            WebView22.CoreWebView2.Navigate(address);
+                        }
+                        catch (ArgumentException)
+                        {
+                            //not a valid address: stay on the current page
+                        }
                     }
                     AddtoList = true;
                 }
