@@ -156,7 +156,7 @@ namespace Notepad_Browser
             MainMenu.Visibility = Visibility.Visible;
             WebView22.Visibility = Visibility.Hidden;
         }
-        private void HistoryBtn_Click(object sender, RoutedEventArgs e)
+        private void DevToolsBtn_Click(object sender, RoutedEventArgs e)
         {
             WebView22.CoreWebView2.OpenDevToolsWindow();
             MainMenu.Visibility = Visibility.Hidden;
@@ -611,7 +611,7 @@ namespace Notepad_Browser
             ieWindow.Show();
         }
         #region Internet Explorer Extension
-        private void darkbuybtn_Copy_Click(object sender, RoutedEventArgs e)
+        private void iegetbtn_Click(object sender, RoutedEventArgs e)
         {
             MessageBoxResult result = MessageBox.Show("Do you want to install IE Mode? This extension edits the main menu and creates new window.", "Transaction Pending", MessageBoxButton.YesNo, MessageBoxImage.Question);
             switch (result)
