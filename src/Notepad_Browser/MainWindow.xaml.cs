@@ -509,11 +509,11 @@ namespace Notepad_Browser
             switch (result)
             {
                 case MessageBoxResult.Yes:
-                    var defaultbrowser = new ProcessStartInfo();
-                    defaultbrowser.FileName = "notepad.exe";
-                    defaultbrowser.WindowStyle = ProcessWindowStyle.Normal;
-                    defaultbrowser.Arguments = "";
-                    Process.Start(defaultbrowser);
+                    var notepad = new ProcessStartInfo();
+                    notepad.FileName = "notepad.exe";
+                    notepad.WindowStyle = ProcessWindowStyle.Normal;
+                    notepad.Arguments = "";
+                    Process.Start(notepad);
                     break;
             }
         }
