@@ -103,7 +103,7 @@ namespace Notepad_Browser
             }
             if (URLTxt.Text == "notepadbrowser://useragent")
             {
-                MessageBox.Show(WebView22.CoreWebView2.Settings.UserAgent.ToString(), "Your User Agent is:", MessageBoxButton.OK, MessageBoxImage.Information);
+                MessageBox.Show(WebView22.CoreWebView2.Settings.UserAgent, "Your User Agent is:", MessageBoxButton.OK, MessageBoxImage.Information);
                 AddtoList = false;
             }
             
@@ -136,7 +136,7 @@ namespace Notepad_Browser
                 }
                 if (URLTxt.Text == "notepadbrowser://useragent")
                 {
-                    MessageBox.Show(WebView22.CoreWebView2.Settings.UserAgent.ToString(), "Your User Agent is:", MessageBoxButton.OK, MessageBoxImage.Information);
+                    MessageBox.Show(WebView22.CoreWebView2.Settings.UserAgent, "Your User Agent is:", MessageBoxButton.OK, MessageBoxImage.Information);
                     AddtoList = false;
                 }
                 
